@@ -137,7 +137,7 @@ namespace FlexInfo
             CheckForIllegalCrossThreadCalls = false;
 
             Console.WriteLine(os.Platform);
-            if (os.Platform == PlatformID.Win32NT)
+            if (os.Platform == PlatformID.Win32NT || os.Platform == PlatformID.Unix)
             {
                 Console.WriteLine(Registry.CurrentUser.Name + NL);
 
@@ -363,11 +363,13 @@ namespace FlexInfo
             if (data > overTempThresh && tempAlerts)
             {
                 overTemp = true;
+                underTemp = false;
                 alertTimer.Enabled = true;
             }
             else if (data < underTempThresh && tempAlerts)
             {
                 underTemp = true;
+                overTemp = false;
                 alertTimer.Enabled = true;
             }
             else
@@ -390,11 +392,13 @@ namespace FlexInfo
             if (data > overVoltThresh && voltAlerts)
             {
                 overVolt = true;
+                underVolt = false;
                 alertTimer.Enabled = true;
             }
             else if (data < underVoltThresh && voltAlerts)
             {
                 underVolt = true;
+                overVolt = false;
                 alertTimer.Enabled = true;
             }
             else
@@ -462,10 +466,10 @@ namespace FlexInfo
             // with 10 px gaps.
             if (useOnelineFormatToolStripMenuItem.Checked)
             {
-                label1.Left = lblTemp.Left + lblTemp.Width + 10;
-                label1.Top = lblTemp.Top;
                 lblTemp.Left = lblVolts.Left + lblVolts.Width + 10;
                 lblTemp.Top = lblVolts.Top;
+                label1.Left = lblTemp.Left + lblTemp.Width + 10;
+                label1.Top = lblTemp.Top;
                 lblProfile.Left = label1.Left + label1.Width + 10;
                 lblProfile.Top = lblTemp.Top;
             }
