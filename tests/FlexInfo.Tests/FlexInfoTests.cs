@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Flex.Smoothlake.FlexLib;
-using FlexInfo;
 using Microsoft.Win32;
 using Xunit;
 
@@ -45,7 +44,7 @@ namespace FlexInfo.Tests
             public override string ReadLine() => lines.TryTake(out var line, Timeout.Infinite) ? line : null;
         }
 
-        private frmMain Start(bool freshSettings = true)
+        private void Start(bool freshSettings = true)
         {
             if (freshSettings)
                 Registry.CurrentUser.DeleteSubKeyTree(SettingsPath, false);
@@ -57,13 +56,12 @@ namespace FlexInfo.Tests
             form = new frmMain();
             form.Show();
             Application.DoEvents();
-            return form;
         }
 
-        private frmMain Restart()
+        private void Restart()
         {
             Dispose();
-            return Start(false);
+            Start(false);
         }
 
         public void Dispose()
@@ -118,7 +116,7 @@ namespace FlexInfo.Tests
         /// <summary>
         /// Runs the action that opens a modal dialog, and clicks the dialog's button once it shows.
         /// </summary>
-        private static Form AnswerDialog(string button, Action open)
+        private static void AnswerDialog(string button, Action open)
         {
             Form dialog = null;
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -135,7 +133,6 @@ namespace FlexInfo.Tests
             open();
             timer.Dispose();
             Assert.NotNull(dialog);
-            return dialog;
         }
 
         private static T OpenForm<T>() where T : Form => Application.OpenForms.OfType<T>().SingleOrDefault();
@@ -209,8 +206,7 @@ namespace FlexInfo.Tests
             Raise(form.lblTemp, "OnMouseClick", Press(MouseButtons.Right));
             Assert.True(form.MainMenuStrip.Visible);
             Assert.False(form.lblTemp.Visible || form.lblVolts.Visible || form.label1.Visible || form.lblProfile.Visible);
-            var cancel = form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "File").DropDownItems[0];
-            cancel.PerformClick();
+            Item("File", "Cancel").PerformClick();
             Assert.False(form.MainMenuStrip.Visible);
             Assert.True(form.lblTemp.Visible && form.lblVolts.Visible && form.label1.Visible && form.lblProfile.Visible);
 
@@ -403,7 +399,7 @@ namespace FlexInfo.Tests
                     Menu("Options", "Use Default Location");
                     form.Location = new Point(300, 50);
                     Application.DoEvents();
-                    Assert.Equal(293, (int)Registry.CurrentUser.OpenSubKey(SettingsPath).GetValue("Left"));
+                    Assert.Equal("293", Setting("Left"));
                     Assert.Equal("50", Setting("Top"));
 
                     Restart();
