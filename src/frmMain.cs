@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
@@ -120,20 +121,22 @@ namespace FlexInfo
             // Each tick flips a flagged label's visibility, so 500 ms gives one full blink per
             // second.
             alertTimer.Interval = 500;
+            alertTimer.SynchronizingObject = this;
             alertTimer.Enabled = false;
         }
 
         /// <summary>
         /// A field initializer runs before the constructor body, so this timer already exists when
-        /// the constructor hooks Elapsed. Elapsed is raised on a thread-pool thread.
+        /// the constructor hooks Elapsed. Its SynchronizingObject hands Elapsed to the form's
+        /// thread.
         /// </summary>
         private readonly System.Timers.Timer alertTimer = new System.Timers.Timer();
 
         private void frmMain_Load(object sender, EventArgs e)
         {
             var os = Environment.OSVersion;
-            // Radio events and the System.Timers.Timer handler update the labels off the UI
-            // thread. Turning this check off stops those cross-thread writes from throwing.
+            // Radio events and the System.Timers.Timer handler are handed to the UI thread before
+            // they update the labels, so this check, left off, has no cross-thread writes to catch.
             CheckForIllegalCrossThreadCalls = false;
 
             Console.WriteLine(os.Platform);
@@ -205,10 +208,10 @@ namespace FlexInfo
                 {
                     var f = FlexInfoKey.GetValue("Font_Name").ToString();
                     f = f + ", " + FlexInfoKey.GetValue("Font_Size").ToString();
-                    lblVolts.Font = (Font)converter.ConvertFromString(f);
-                    lblTemp.Font = (Font)converter.ConvertFromString(f);
-                    label1.Font = (Font)converter.ConvertFromString(f);
-                    lblProfile.Font = (Font)converter.ConvertFromString(f);
+                    lblVolts.Font = (Font)converter.ConvertFromInvariantString(f);
+                    lblTemp.Font = (Font)converter.ConvertFromInvariantString(f);
+                    label1.Font = (Font)converter.ConvertFromInvariantString(f);
+                    lblProfile.Font = (Font)converter.ConvertFromInvariantString(f);
 
                     // The converter string carries only name and size, so bold and italic are
                     // applied afterwards from their own values.
@@ -268,12 +271,12 @@ namespace FlexInfo
                 voltageAlertsToolStripMenuItem.Checked = voltAlerts;
                 if (FlexInfoKey.GetValue("Over_Voltage_Threshold") == null)
                     FlexInfoKey.SetValue("Over_Voltage_Threshold", DEFAULT_OV, RegistryValueKind.String);
-                // Thresholds are kept as strings and parsed with the current culture. A value that
-                // is not a number throws here during Load.
-                overVoltThresh = float.Parse(FlexInfoKey.GetValue("Over_Voltage_Threshold").ToString());
+                // Thresholds are kept as strings and parsed in the invariant culture, in which the
+                // defaults are written. A value that is not a number throws here during Load.
+                overVoltThresh = float.Parse(FlexInfoKey.GetValue("Over_Voltage_Threshold").ToString(), CultureInfo.InvariantCulture);
                 if (FlexInfoKey.GetValue("Under_Voltage_Threshold") == null)
                     FlexInfoKey.SetValue("Under_Voltage_Threshold", DEFAULT_UV, RegistryValueKind.String);
-                underVoltThresh = float.Parse(FlexInfoKey.GetValue("Under_Voltage_Threshold").ToString());
+                underVoltThresh = float.Parse(FlexInfoKey.GetValue("Under_Voltage_Threshold").ToString(), CultureInfo.InvariantCulture);
 
                 //  Temperature Alerts
                 if (FlexInfoKey.GetValue("Temperature_Alerts") == null)
@@ -285,10 +288,10 @@ namespace FlexInfo
                 temperatureAlertsToolStripMenuItem.Checked = tempAlerts;
                 if (FlexInfoKey.GetValue("Over_Temperature_Threshold") == null)
                     FlexInfoKey.SetValue("Over_Temperature_Threshold", DEFAULT_OT, RegistryValueKind.String);
-                overTempThresh = float.Parse(FlexInfoKey.GetValue("Over_Temperature_Threshold").ToString());
+                overTempThresh = float.Parse(FlexInfoKey.GetValue("Over_Temperature_Threshold").ToString(), CultureInfo.InvariantCulture);
                 if (FlexInfoKey.GetValue("Under_Temperature_Threshold") == null)
                     FlexInfoKey.SetValue("Under_Temperature_Threshold", DEFAULT_UT, RegistryValueKind.String);
-                underTempThresh = float.Parse(FlexInfoKey.GetValue("Under_Temperature_Threshold").ToString());
+                underTempThresh = float.Parse(FlexInfoKey.GetValue("Under_Temperature_Threshold").ToString(), CultureInfo.InvariantCulture);
             }
 
             // The designer sets AutoSize, so starting from height 1 and width 160 lets the form
@@ -345,6 +348,13 @@ namespace FlexInfo
 
         private void radio_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            // The radio raises its events on its own threads, so each handler moves to the UI
+            // thread before it touches a label.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new PropertyChangedEventHandler(radio_PropertyChanged), sender, e);
+                return;
+            }
             // Only global profile changes update the label. Other property changes are ignored.
             if (e.PropertyName.Equals("ProfileGlobalSelection"))
                 lblProfile.Text = _thisRadio.ProfileGlobalSelection;
@@ -356,6 +366,11 @@ namespace FlexInfo
 
         private void _thisRadio_PATempDataReady(float data)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<float>(_thisRadio_PATempDataReady), data);
+                return;
+            }
             PATemp = data;
             // The over check comes first, so a reading past both limits when they are inverted
             // shows as OVER. Alerts that are turned off fall to the else branch and clear both
@@ -388,6 +403,11 @@ namespace FlexInfo
 
         private void _thisRadio_VoltsDataReady(float data)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<float>(_thisRadio_VoltsDataReady), data);
+                return;
+            }
             PAVolt = data;
             if (data > overVoltThresh && voltAlerts)
             {
@@ -449,7 +469,7 @@ namespace FlexInfo
                 FlexInfoKey.SetValue("Font_Name", fontDialog1.Font.Name);
                 // The size is stored with a "pt" suffix to match the load format, for example 10.5
                 // gives "10.5pt".
-                FlexInfoKey.SetValue("Font_Size", fontDialog1.Font.Size + "pt");
+                FlexInfoKey.SetValue("Font_Size", fontDialog1.Font.Size.ToString(CultureInfo.InvariantCulture) + "pt");
                 FlexInfoKey.SetValue("Font_Bold", fontDialog1.Font.Bold);
                 FlexInfoKey.SetValue("Font_Italic", fontDialog1.Font.Italic);
             }
@@ -656,11 +676,11 @@ namespace FlexInfo
             FlexInfoKey.SetValue("Use_Default_Font", useDefaultFontToolStripMenuItem.Checked);
             if (useDefaultFontToolStripMenuItem.Checked)
             {
-                lblVolts.Font = (Font)converter.ConvertFromString("Microsoft Sans Serif, 9pt");
-                lblTemp.Font = (Font)converter.ConvertFromString("Microsoft Sans Serif, 9pt");
-                label1.Font = (Font)converter.ConvertFromString("Microsoft Sans Serif, 9pt");
-                lblProfile.Font = (Font)converter.ConvertFromString("Microsoft Sans Serif, 9pt");
-                fontDialog1.Font = (Font)converter.ConvertFromString("Microsoft Sans Serif, 9pt");
+                lblVolts.Font = (Font)converter.ConvertFromInvariantString("Microsoft Sans Serif, 9pt");
+                lblTemp.Font = (Font)converter.ConvertFromInvariantString("Microsoft Sans Serif, 9pt");
+                label1.Font = (Font)converter.ConvertFromInvariantString("Microsoft Sans Serif, 9pt");
+                lblProfile.Font = (Font)converter.ConvertFromInvariantString("Microsoft Sans Serif, 9pt");
+                fontDialog1.Font = (Font)converter.ConvertFromInvariantString("Microsoft Sans Serif, 9pt");
 
                 lblVolts.Font = new Font(lblVolts.Font, FontStyle.Bold);
                 lblTemp.Font = new Font(lblTemp.Font, FontStyle.Bold);

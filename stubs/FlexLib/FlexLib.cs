@@ -15,11 +15,17 @@ namespace Flex.Smoothlake.FlexLib
         public static string ProgramName;
 
         /// <summary>
-        /// Finds the one stand-in radio and hands it to the RadioAdded handlers.
+        /// Finds the one stand-in radio and hands it to the RadioAdded handlers. As a radio is
+        /// found only after Init returns, it is handed on once the caller's message loop runs,
+        /// where the caller has one.
         /// </summary>
         public static void Init()
         {
-            RadioAdded?.Invoke(new Radio());
+            var context = SynchronizationContext.Current;
+            if (context == null)
+                RadioAdded?.Invoke(new Radio());
+            else
+                context.Post(_ => RadioAdded?.Invoke(new Radio()), null);
         }
     }
 
@@ -39,26 +45,17 @@ namespace Flex.Smoothlake.FlexLib
         public string ProfileGlobalSelection { get; private set; }
 
         /// <summary>
-        /// Starts reading the radio's readings from standard input on a background thread. The
-        /// events are raised on the thread that called Connect, where it has a synchronization
-        /// context (the UI thread of a form), because Mono's Windows Forms crash now and then when
-        /// labels are resized from another thread.
+        /// Starts reading the radio's readings from standard input on a background thread, which
+        /// raises the events.
         /// </summary>
         public void Connect()
         {
             var input = Console.In;
-            var context = SynchronizationContext.Current;
             new Thread(() =>
             {
                 string line;
                 while ((line = input.ReadLine()) != null)
-                {
-                    var read = line;
-                    if (context == null)
-                        Read(read);
-                    else
-                        context.Post(_ => Read(read), null);
-                }
+                    Read(line);
             }) { IsBackground = true }.Start();
         }
 

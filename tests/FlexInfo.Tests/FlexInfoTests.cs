@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -50,9 +51,6 @@ namespace FlexInfo.Tests
                 Registry.CurrentUser.DeleteSubKeyTree(SettingsPath, false);
             feed = new Feed();
             Console.SetIn(feed);
-            // Application.Run's thread has the Windows Forms context, so the radio's events arrive
-            // on it.
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             form = new frmMain();
             form.Show();
             Application.DoEvents();
@@ -88,6 +86,16 @@ namespace FlexInfo.Tests
 
         private static void Raise(Control control, string handler, EventArgs e) =>
             typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+
+        /// <summary>
+        /// Gathers the threads that write the label's text, which must all be the strip's own.
+        /// </summary>
+        private static ConcurrentBag<int> Writers(Control label)
+        {
+            var threads = new ConcurrentBag<int>();
+            label.TextChanged += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
+            return threads;
+        }
 
         private static MouseEventArgs Press(MouseButtons button) => new MouseEventArgs(button, 1, 5, 5, 0);
 
@@ -135,6 +143,23 @@ namespace FlexInfo.Tests
             Assert.NotNull(dialog);
         }
 
+        /// <summary>
+        /// Runs the steps as a user whose culture writes decimals with a comma.
+        /// </summary>
+        private static void WithDecimalComma(Action steps)
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                steps();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         private static T OpenForm<T>() where T : Form => Application.OpenForms.OfType<T>().SingleOrDefault();
 
         [Fact]
@@ -151,6 +176,7 @@ namespace FlexInfo.Tests
         public void Volts_ShowAndBlinkPastTheThresholds()
         {
             Start();
+            var writers = Writers(form.lblVolts);
             feed.Send("volts 16.5");
             WaitFor(() => form.lblVolts.Text == "16.50 V - OVER" && form.lblVolts.ForeColor == Color.Red);
             WaitFor(() => !form.lblVolts.Visible);
@@ -158,12 +184,14 @@ namespace FlexInfo.Tests
             WaitFor(() => form.lblVolts.Text == "11.00 V - UNDER" && form.lblVolts.ForeColor == Color.Cyan);
             feed.Send("volts 13.8");
             WaitFor(() => form.lblVolts.Text == "13.80 V" && form.lblVolts.Visible && form.lblVolts.ForeColor == form.label1.ForeColor);
+            Assert.All(writers, thread => Assert.Equal(Thread.CurrentThread.ManagedThreadId, thread));
         }
 
         [Fact]
         public void Temperature_ShowsInFahrenheitAndBlinksPastTheThresholds()
         {
             Start();
+            var writers = Writers(form.lblTemp);
             feed.Send("temp 45.5");
             WaitFor(() => form.lblTemp.Text == "113.90° F");
             feed.Send("temp 55");
@@ -173,6 +201,7 @@ namespace FlexInfo.Tests
             WaitFor(() => form.lblTemp.Text == "23.00° F - UNDER" && form.lblTemp.ForeColor == Color.Cyan);
             feed.Send("temp 20");
             WaitFor(() => form.lblTemp.Text == "68.00° F" && form.lblTemp.Visible && form.lblTemp.ForeColor == form.label1.ForeColor);
+            Assert.All(writers, thread => Assert.Equal(Thread.CurrentThread.ManagedThreadId, thread));
         }
 
         [Fact]
@@ -180,8 +209,10 @@ namespace FlexInfo.Tests
         {
             Start();
             Assert.Equal("No profile set", form.lblProfile.Text);
+            var writers = Writers(form.lblProfile);
             feed.Send("profile Contest");
             WaitFor(() => form.lblProfile.Text == "Contest");
+            Assert.Equal(Thread.CurrentThread.ManagedThreadId, writers.Single());
         }
 
         [Fact]
@@ -242,7 +273,7 @@ namespace FlexInfo.Tests
             Assert.Equal("False", Setting("Use_Default_Font"));
             Assert.True(Item("Options", "Font...").Available);
 
-            Menu("Options", "Use Default Font");
+            WithDecimalComma(() => Menu("Options", "Use Default Font"));
             Assert.False(Item("Options", "Font...").Available);
             Assert.Equal("True", Setting("Use_Default_Font"));
             Assert.Equal(new[] { "Microsoft Sans Serif", "9pt", "True", "False" },
@@ -274,6 +305,16 @@ namespace FlexInfo.Tests
             Assert.Equal(family, form.lblProfile.Font.Name);
             Assert.Equal(12f, form.lblProfile.Font.Size);
             Assert.True(form.lblProfile.Font.Italic && !form.lblProfile.Font.Bold);
+
+            // The chosen font is loaded again where the culture writes decimals with a comma.
+            WithDecimalComma(() =>
+            {
+                form.fontDialog1.Font = new Font(FontFamily.GenericSerif, 10f);
+                AnswerDialog("OK", () => Menu("Options", "Font..."));
+                Restart();
+                Assert.Equal(family, form.lblProfile.Font.Name);
+                Assert.Equal(10f, form.lblProfile.Font.Size);
+            });
         }
 
         [Fact]
@@ -343,6 +384,19 @@ namespace FlexInfo.Tests
             Restart();
             feed.Send("volts 14.5");
             WaitFor(() => form.lblVolts.Text == "14.50 V - OVER");
+
+            // The stored defaults still read as such, and a saved value is stored as Load reads it.
+            WithDecimalComma(() =>
+            {
+                Dispose();
+                Start();
+                Menu("Options", "Set Alert Thresholds...");
+                alerts = OpenForm<frmAlerts>();
+                Assert.Equal("15,87", alerts.txtOverVoltage.Text);
+                alerts.txtOverVoltage.Text = "14,5";
+                alerts.AcceptButton.PerformClick();
+                Assert.Equal("14.5", Setting("Over_Voltage_Threshold"));
+            });
         }
 
         [Fact]
@@ -393,6 +447,8 @@ namespace FlexInfo.Tests
             {
                 try
                 {
+                    // The strip looks for the host by name, which the new process has once it runs.
+                    WaitFor(() => Process.GetProcessesByName("SmartSDR").Any());
                     Start();
                     Assert.Equal(FormBorderStyle.None, form.FormBorderStyle);
                     Assert.Equal(new Point(200, 0), form.Location);
